@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace GarroRio.Revit.FramingExtensions4D.Classes.Library.View;
+
+public partial class NewAndDeleteButtonControlVertical : UserControl
+{
+    public NewAndDeleteButtonControlVertical()
+    {
+        // InitializeComponent builds the control from its XAML, so named elements exist only after
+        // this call.
+        InitializeComponent();
+    }
+}

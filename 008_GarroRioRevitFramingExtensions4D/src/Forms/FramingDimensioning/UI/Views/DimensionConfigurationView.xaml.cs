@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace GarroRio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
+
+/// <summary>
+/// Interaction logic for DimensionConfigurationView.xaml
+/// </summary>
+public partial class DimensionConfigurationView : UserControl
+{
+    /// <summary>
+    /// All behavior comes from the XAML and the bound view model.
+    /// </summary>
+    public DimensionConfigurationView()
+    {
+        InitializeComponent();
+    }
+
+}

@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+
+namespace GarroRio.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
+
+/// <summary>
+/// Interaction logic for MeasureNearDetailsView.xaml
+/// </summary>
+public partial class MeasureNearDetailsView : UserControl
+{
+    /// <summary>
+    /// All behavior comes from the XAML and the bound view model.
+    /// </summary>
+    public MeasureNearDetailsView()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,27 @@
+using Ac.Mui;
+using System.Text;
+
+namespace GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F
+{
+    /// <summary>
+    /// Start and end connection tab for inner sheathing. It uses the EndConnectionTree_Tab1 images.
+    /// The default images must be set after BaseImagePath and BaseImageName.
+    /// </summary>
+    public class FreeStartEndInner : MouseMoveChangeImageTabBase
+    {
+        public FreeStartEndInner()
+        {
+            TAG = "PartEndConnectionSettingsTab";
+            DisplayName = Localization.GetString("globalCaptionStartEndConnectionInnerSheathing");
+            BaseImagePath = "pack://application:,,,/GarroRio.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\EndConnection\\Start-End-Connection-Inner\\";
+            BaseImageName = "EndConnectionTree_Tab1";
+            
+            SetDefaultImages();
+        }
+
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+
+    }
+}

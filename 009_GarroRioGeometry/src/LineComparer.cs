@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace GarroRio.Geometry;
+
+public class LineComparer : IEqualityComparer<Line>
+{
+    public bool Equals(Line? x, Line? y)
+    {
+        return LineUtils.AreLinesEqual(x, y);
+    }
+
+    public int GetHashCode(Line obj)
+    {
+        try
+        {
+            // Hash joins both end points' text in order, so reversed or slightly offset lines may
+            // hash differently.
+            return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+        }
+        catch
+        {
+            // ignored
+        }
+
+        // Fallback hash is per object.
+        return obj.GetHashCode();
+    }
+}
