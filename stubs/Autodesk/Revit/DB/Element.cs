@@ -1,0 +1,74 @@
+// Stand-in for the CAD host's API (Autodesk.Revit.DB): the host is a Windows-only native program
+// that can't run here. Only the members that the parts call, with the plain behaviour they rely on.
+namespace Autodesk.Revit.DB
+{
+    public class ElementId
+    {
+        public static ElementId InvalidElementId { get; } = new ElementId(-1);
+
+        public ElementId(int id)
+        {
+            IntegerValue = id;
+        }
+
+        public int IntegerValue { get; }
+
+        public override bool Equals(object obj) => obj is ElementId other && other.IntegerValue == IntegerValue;
+
+        public override int GetHashCode() => IntegerValue;
+
+        public override string ToString() => IntegerValue.ToString();
+    }
+
+    public class Element
+    {
+        private static int _lastId;
+
+        public Element()
+        {
+            Id = new ElementId(System.Threading.Interlocked.Increment(ref _lastId));
+        }
+
+        public ElementId Id { get; }
+    }
+
+    public class ElementType : Element
+    {
+    }
+
+    public enum FamilyPlacementType
+    {
+        OneLevelBased,
+        OneLevelBasedHosted,
+        TwoLevelsBased,
+        ViewBased,
+        WorkPlaneBased,
+        CurveBased,
+        CurveBasedDetail,
+        CurveDrivenStructural,
+        Adaptive,
+        Invalid
+    }
+
+    public class Family : Element
+    {
+        public FamilyPlacementType FamilyPlacementType { get; set; }
+    }
+
+    public class FamilySymbol : ElementType
+    {
+        public Family Family { get; set; }
+    }
+
+    public class View : Element
+    {
+    }
+
+    public class Dimension : Element
+    {
+    }
+
+    public class IndependentTag : Element
+    {
+    }
+}
