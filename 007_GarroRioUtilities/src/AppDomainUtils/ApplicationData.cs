@@ -265,18 +265,17 @@ namespace GarroRio.Utilities.AppDomainUtils
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
             var fullPath = Folder;
-            if (!Directory.Exists(fullPath))
+            // Creates Folder and each sub-folder of FileName; the last part is the file's own
+            // name, so it is appended but never created.
+            var folders = FileName.Split('\\');
+            string appdDataFolder = Folder;
+            for (int i = 0; i <= folders.Length - 1; i++)
             {
-                var folders = FileName.Split('\\');
-                string appdDataFolder = Folder;
-                for (int i = 0; i <= folders.Length - 1; i++)
+                if (!Directory.Exists(appdDataFolder))
                 {
-                    appdDataFolder += "\\" + folders[i];
-                    if (!Directory.Exists(appdDataFolder))
-                    {
-                        Directory.CreateDirectory(appdDataFolder);
-                    }
+                    Directory.CreateDirectory(appdDataFolder);
                 }
+                appdDataFolder += "\\" + folders[i];
             }
 
             string appdDataFolderFull;
@@ -862,6 +861,7 @@ namespace GarroRio.Utilities.AppDomainUtils
 
         public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)
         {
+            RemoveFromLibraryPath(application, displayName);
         }
 
         /// <summary>
