@@ -1,0 +1,6 @@
+namespace GarroRio.Wpf.Styles
+{
+    public class DarkTheme : IThemeResources
+    {
+    }
+}

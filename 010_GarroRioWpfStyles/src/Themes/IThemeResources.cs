@@ -1,0 +1,9 @@
+namespace GarroRio.Wpf.Styles
+{
+    /// <summary>
+    /// The resources of one theme.
+    /// </summary>
+    public interface IThemeResources
+    {
+    }
+}

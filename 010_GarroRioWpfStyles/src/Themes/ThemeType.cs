@@ -1,0 +1,8 @@
+namespace GarroRio.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}
