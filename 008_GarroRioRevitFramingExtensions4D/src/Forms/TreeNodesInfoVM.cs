@@ -1,11 +1,9 @@
 using Autodesk.Revit.DB.Structure;
 using GarroRio.Revit.FramingExtensions4D.Classes;
 using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses;
-using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
-using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
+using DefaultConfig = GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
-using GarroRio.Revit.FramingExtensions4D.Classes.Mark;
 using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
 using GarroRio.Revit.FramingExtensions4D.Forms.RP;
 using GarroRio.Wpf.Extensions.ObservableCollections;

@@ -5,11 +5,9 @@ using GarroRio.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure
 using GarroRio.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using GarroRio.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using GarroRio.Wpf.Extensions.ObservableCollections;
-using Ac.Mui;
 using Autodesk.Revit.DB;
 using Prism.Events;
 using System.ComponentModel;
-using System.Windows;
 namespace GarroRio.Revit.FramingExtensions4D.Forms
 {
     public class TreeNodeInfoVM

@@ -1,7 +1,26 @@
 // Stand-in for the CAD host's API (Autodesk.Revit.DB): the host is a Windows-only native program
 // that can't run here. Only the members that the parts call, with the plain behaviour they rely on.
+using System.Collections.Generic;
+
 namespace Autodesk.Revit.DB
 {
+    /// <summary>
+    /// A model: the elements added to it. Add stands for the host creating an element in the model.
+    /// </summary>
+    public class Document
+    {
+        private readonly List<Element> _elements = new List<Element>();
+
+        internal IEnumerable<Element> Elements => _elements;
+
+        public T Add<T>(T element) where T : Element
+        {
+            element.Document = this;
+            _elements.Add(element);
+            return element;
+        }
+    }
+
     public class ElementId
     {
         public static ElementId InvalidElementId { get; } = new ElementId(-1);
@@ -30,6 +49,8 @@ namespace Autodesk.Revit.DB
         }
 
         public ElementId Id { get; }
+
+        public Document Document { get; internal set; }
     }
 
     public class ElementType : Element

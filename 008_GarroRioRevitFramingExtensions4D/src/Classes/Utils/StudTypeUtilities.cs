@@ -1,0 +1,28 @@
+using Autodesk.Revit.DB.Structure;
+using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses;
+using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
+
+namespace GarroRio.Revit.FramingExtensions4D.Classes.Utils
+{
+    public static class StudTypeUtilities
+    {
+        /// <summary>
+        /// The caption of a member type for the configuration and material, read from the key
+        /// "enumStudType" + (Steel) + (configuration other than Wood) + member type, e.g.
+        /// "enumStudTypeKingStud", "enumStudTypeSteelTopStud" or "enumStudTypeWoodLogNoggingStud".
+        /// Blank where no caption applies.
+        /// </summary>
+        public static string GetEnumName(StudType studType, Config.ConfigurationType configurationType,
+            StructuralMaterialType materialType, string tabTag)
+        {
+            if (studType == StudType.INVALID)
+            {
+                return "";
+            }
+
+            var material = materialType == StructuralMaterialType.Steel ? "Steel" : "";
+            var configuration = configurationType == Config.ConfigurationType.Wood ? "" : configurationType.ToString();
+            return FramingLocalizationUtils.GetString("enumStudType" + material + configuration + studType, "");
+        }
+    }
+}
