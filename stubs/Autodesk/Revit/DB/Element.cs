@@ -51,6 +51,23 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
 
         public Document Document { get; internal set; }
+
+        public virtual string Name { get; set; }
+
+        public Category Category { get; set; }
+    }
+
+    /// <summary>
+    /// An element category; BuiltInCategory says which of the host's own categories it is.
+    /// </summary>
+    public class Category
+    {
+        public Category(BuiltInCategory builtInCategory)
+        {
+            BuiltInCategory = builtInCategory;
+        }
+
+        public BuiltInCategory BuiltInCategory { get; }
     }
 
     public class ElementType : Element
@@ -74,6 +91,11 @@ namespace Autodesk.Revit.DB
     public class Family : Element
     {
         public FamilyPlacementType FamilyPlacementType { get; set; }
+
+        /// <summary>
+        /// The family's part type (the host keeps it in the family's part-type parameter).
+        /// </summary>
+        public PartType PartType { get; set; }
     }
 
     public class FamilySymbol : ElementType

@@ -1,15 +1,12 @@
-using Ac.Mui;
 using GarroRio.CommonControls.UI.TreeConfiguration.Classes;
 using GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using GarroRio.Revit.FramingExtensions4D;
-using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
 using GarroRio.Wpf.Extensions.Base;
 using GarroRio.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Input;
-using GarroRio.Utilities;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {

@@ -1,8 +1,6 @@
 using GarroRio.CommonControls.UI.TreeConfiguration.Classes;
 using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.ViewsModels.Classes;
 using GarroRio.Wpf.Extensions.EventsHandlers.WeakAction;
-using GarroRio.Wpf.Extensions.Extensions;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

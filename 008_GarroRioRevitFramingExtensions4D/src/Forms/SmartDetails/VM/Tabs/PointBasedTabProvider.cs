@@ -1,10 +1,7 @@
 using GarroRio.CommonControls.UI.TreeConfiguration.Classes;
 using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.ViewsModels.Classes;
 using GarroRio.Wpf.Extensions.EventsHandlers.WeakAction;
-using GarroRio.Wpf.Extensions.Extensions;
 using System.Runtime.InteropServices;
-using Path = System.IO.Path;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

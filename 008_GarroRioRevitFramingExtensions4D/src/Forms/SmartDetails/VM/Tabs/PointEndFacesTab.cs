@@ -1,41 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using Autodesk.Revit.DB;
 using GarroRio.CommonControls.UI.TreeConfiguration.Classes;
-using GarroRio.Revit.Extentions;
-using GarroRio.Revit.FramingDimensioning.Classes.Bim;
-using GarroRio.Revit.FramingExtensions4D.Classes;
-using GarroRio.Revit.FramingExtensions4D.Classes.CommonParameters;
-using GarroRio.Revit.FramingExtensions4D.Classes.Enums;
-using GarroRio.Revit.FramingExtensions4D.Classes.Extensions;
-using GarroRio.Revit.FramingExtensions4D.Classes.MovingFaceAnnotationModel;
-using GarroRio.Revit.FramingExtensions4D.Classes.SetParamHelpers;
 using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.Enums;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.Enums.Section4_5_3;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.Helpers;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.CMD;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section3_1;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section3_2;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section3_3;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section4_1;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section4_2;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section4_3;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section5_1;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section5_2;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section5_3;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section5_4;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section6_1;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section6_2;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs.MovingFaceProperties.Section6_3;
-using GarroRio.Wpf.Extensions.CustomEventArgs;
 using GarroRio.Wpf.Extensions.EventsHandlers.WeakAction;
-using static GarroRio.BimCore.Classes.BIMExtensions;
-using static GarroRio.Revit.FramingExtensions4D.Classes.SetParamHelpers.GetRunResult;
-using static GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.CMD.DataModificationHelpers;
-using static GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.DesignCMD.ValidationsHelpers;
-using static GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.DesignCMD.CalculationsHelpers;
-using static GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.DesignCMD.DataReadingHelpers;
 
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

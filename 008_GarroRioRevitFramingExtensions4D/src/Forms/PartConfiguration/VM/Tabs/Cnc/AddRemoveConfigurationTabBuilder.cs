@@ -1,5 +1,4 @@
 using GarroRio.CommonControls.UI.TreeConfiguration.Classes;
-using GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 using GarroRio.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

@@ -1,5 +1,4 @@
 using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
-using Ac.Mui;
 using System.Text;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared
