@@ -1,8 +1,6 @@
 using System.Windows;
 using System.ComponentModel;
-using System.Windows.Controls;
 using GarroRio.Revit.FramingExtensions4D.FramingJoins;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms
 {

@@ -1,0 +1,14 @@
+using System.Windows;
+
+namespace GarroRio.Common.UI.ViewInitialization.ViewInitiliazers
+{
+    /// <summary>
+    /// Leaves the view as it is.
+    /// </summary>
+    public class EmptyViewInitializer : IViewInitializer
+    {
+        public void InitializeView(Window view)
+        {
+        }
+    }
+}
