@@ -22,7 +22,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Classes.WorkShop
         public bool SetViewName(View view, string name, string viewNamePrefix = "",
             bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
-            // Any exception outside the retry loop is swallowed and reported as success.
+            // Any other exception is swallowed and reported as success.
             try
             {
                 if (view != null && !string.IsNullOrWhiteSpace(viewNamePrefix + name))
@@ -58,7 +58,10 @@ namespace GarroRio.Revit.FramingExtensions4D.Classes.WorkShop
                         }
                     }
                     else
-                        view.SetViewName(viewNamePrefix + name);
+                    {
+                        // A taken name throws; the check below reports it.
+                        try { view.SetViewName(viewNamePrefix + name); } catch { }
+                    }
 
                     // Success means the view ends up with exactly the requested name, so a
                     // numbered alternative applied by the retry loop still logs a warning and

@@ -1,6 +1,7 @@
 // Stand-in for the CAD host's API (Autodesk.Revit.DB): the host is a Windows-only native program
 // that can't run here. Only the members that the parts call, with the plain behaviour they rely on.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
@@ -103,8 +104,27 @@ namespace Autodesk.Revit.DB
         public Family Family { get; set; }
     }
 
+    /// <summary>
+    /// A view's name is unique among the views of its document: setting a taken name throws, as in
+    /// the host.
+    /// </summary>
     public class View : Element
     {
+        private string _name;
+
+        public override string Name
+        {
+            get => _name;
+            set
+            {
+                if (Document != null && Document.Elements.Any(e => e is View && e != this && e.Name == value))
+                {
+                    throw new System.ArgumentException("The name \"" + value + "\" is already in use.");
+                }
+
+                _name = value;
+            }
+        }
     }
 
     public class Dimension : Element
