@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 
@@ -12,18 +11,6 @@ namespace GarroRio.Wpf.Extensions.ObservableCollections
     public class ObservableCollectionEx<T> : ObservableCollection<T>
     {
         public event PropertyChangedEventHandler ItemPropertyChanged;
-
-        public ObservableCollectionEx()
-        {
-        }
-
-        public ObservableCollectionEx(IEnumerable<T> items)
-        {
-            foreach (var item in items)
-            {
-                Add(item);
-            }
-        }
 
         protected override void InsertItem(int index, T item)
         {

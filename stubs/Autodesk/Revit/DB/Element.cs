@@ -78,15 +78,8 @@ namespace Autodesk.Revit.DB
     public enum FamilyPlacementType
     {
         OneLevelBased,
-        OneLevelBasedHosted,
-        TwoLevelsBased,
-        ViewBased,
         WorkPlaneBased,
-        CurveBased,
-        CurveBasedDetail,
-        CurveDrivenStructural,
-        Adaptive,
-        Invalid
+        CurveBased
     }
 
     public class Family : Element

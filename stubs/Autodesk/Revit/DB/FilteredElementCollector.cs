@@ -8,15 +8,12 @@ namespace Autodesk.Revit.DB
 {
     public enum BuiltInCategory
     {
-        INVALID = -1,
         OST_GenericModel,
         OST_DetailComponents,
         OST_StructuralFraming,
         OST_SpecialityEquipment,
         OST_DuctFitting,
-        OST_DuctAccessory,
         OST_PipeFitting,
-        OST_PipeAccessory,
         OST_CableTrayFitting,
         OST_ConduitFitting,
         OST_FabricationDuctwork
@@ -25,22 +22,12 @@ namespace Autodesk.Revit.DB
     public enum PartType
     {
         Undefined,
-        Normal,
-        DuctMounted,
-        JunctionBox,
-        AttachesTo,
-        BreaksInto,
         Elbow,
         Tee,
         Transition,
         Cross,
         Cap,
-        TapPerpendicular,
-        TapAdjustable,
-        Offset,
-        Union,
-        PipeFlange,
-        MultiPort
+        Union
     }
 
     public abstract class ElementFilter
@@ -87,8 +74,6 @@ namespace Autodesk.Revit.DB
             _elements = _elements.Where(filter.PassesFilter);
             return this;
         }
-
-        public IList<Element> ToElements() => _elements.ToList();
 
         public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
 

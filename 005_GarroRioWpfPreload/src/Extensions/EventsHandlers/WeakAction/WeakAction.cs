@@ -17,8 +17,6 @@ namespace GarroRio.Wpf.Extensions.EventsHandlers.WeakAction
             _delegate = new WeakDelegate(action);
         }
 
-        public bool IsAlive => _delegate.IsAlive;
-
         public void Execute(T parameter)
         {
             _delegate.Invoke(new object[] { parameter }, out _);
@@ -38,8 +36,6 @@ namespace GarroRio.Wpf.Extensions.EventsHandlers.WeakAction
             _delegate = new WeakDelegate(func);
         }
 
-        public bool IsAlive => _delegate.IsAlive;
-
         public TResult Execute()
         {
             return _delegate.Invoke(new object[0], out var result) ? (TResult)result : default;
@@ -56,8 +52,6 @@ namespace GarroRio.Wpf.Extensions.EventsHandlers.WeakAction
             _method = handler.Method;
             _target = handler.Target == null ? null : new WeakReference(handler.Target);
         }
-
-        public bool IsAlive => _target == null || _target.IsAlive;
 
         public bool Invoke(object[] arguments, out object result)
         {

@@ -7,7 +7,6 @@ namespace Autodesk.Revit.DB.Structure
         Undefined,
         Steel,
         Concrete,
-        Wood,
-        Other
+        Wood
     }
 }
