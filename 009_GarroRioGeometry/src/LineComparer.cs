@@ -14,9 +14,9 @@ public class LineComparer : IEqualityComparer<Line>
     {
         try
         {
-            // Hash joins both end points' text in order, so reversed or slightly offset lines may
-            // hash differently.
-            return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+            // Hash joins both end points' text in either order, so slightly offset lines may hash
+            // differently.
+            return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
         }
         catch
         {

@@ -5,7 +5,8 @@ using GarroRio.Utilities.AppDomainUtils;
 namespace Tests.Utilities;
 
 /// <summary>
-/// Points the user's application-data folder at a new temporary folder and clears the domain
+/// Points the user's application-data folders (roaming, and local under "local") at a new
+/// temporary folder and clears the domain
 /// settings that choose the product and tool folders; removes it all afterwards.
 /// </summary>
 public class AppDataFolder : IDisposable
@@ -17,12 +18,14 @@ public class AppDataFolder : IDisposable
     };
 
     private readonly string _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+    private readonly string _oldDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
 
     public AppDataFolder()
     {
         Root = Path.Combine(Path.GetTempPath(), "garrorio-tests-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Root);
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Root);
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "local"));
         Clear();
     }
 
@@ -40,6 +43,7 @@ public class AppDataFolder : IDisposable
     {
         Clear();
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", _oldDataHome);
         Directory.Delete(Root, true);
     }
 }

@@ -36,6 +36,11 @@ public class ApplicationDataTests : IDisposable
         Assert.EndsWith("a2.xml", GetFileName("a.xml", FileExistsAction.AddIndex));
         GetFileName("a.xml", FileExistsAction.Delete);
         Assert.False(File.Exists(path));
+
+        var local = GetFileNameInUserLocal("GarroRio\\Tools", "a.xml", FileExistsAction.AddIndex);
+        Assert.Equal(Path.Combine(_appData.Root, "local", "GarroRio", "Tools", "a.xml"), local.Replace('\\', '/'));
+        File.WriteAllText(local, "x");
+        Assert.EndsWith("a1.xml", GetFileNameInUserLocal("GarroRio\\Tools", "a.xml", FileExistsAction.AddIndex));
     }
 
     [Fact]

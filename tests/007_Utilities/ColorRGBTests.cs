@@ -16,7 +16,7 @@ public class ColorRGBTests
     public void HueOfOneKeepsLightnessAndAlphaIsClamped()
     {
         var color = ColorRGB.FromHSLA(1.0, 1, 0.2, 3);
-        Assert.Equal(new byte[] { 51, 51, 51, 255 }, new[] { color.R, color.G, color.B, color.A });
+        Assert.Equal(new byte[] { 102, 0, 0, 255 }, new[] { color.R, color.G, color.B, color.A });
     }
 
     [Fact]

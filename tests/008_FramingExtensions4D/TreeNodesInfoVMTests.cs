@@ -52,8 +52,9 @@ public class TreeNodesInfoVMTests
         Assert.Equal(prefix + "WallFrame", tree.CommonSettings.PreviewResourceImage);
         Assert.Equal(prefix + "OpeningFrame", tree.WallFraming.PreviewResourceImage);
         Assert.Equal(prefix + "Nogging", tree.Nogging.PreviewResourceImage);
+        Assert.Equal(prefix + "OpeningFrame", tree.GetPreviewImage("WindowFraming", StudType.VerticalStud));
         Assert.Equal("Bracing", tree.Brace.PreviewResourceImage);
-        Assert.Equal("Bridging", tree.Nogging2.PreviewResourceImage);
+        Assert.Equal(prefix + "Bridging", tree.Nogging2.PreviewResourceImage);
     }
 
     [Fact]
@@ -68,6 +69,7 @@ public class TreeNodesInfoVMTests
         var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame, StructuralMaterialType.Steel);
         Assert.EndsWith(Tree + "FloorFrame\\Noging.png", floor.Nogging.ResourceImage);
         Assert.Equal("Bridging", floor.Nogging.PreviewResourceImage);
+        Assert.Equal("Bridging", floor.Nogging2.PreviewResourceImage);
     }
 
     [Fact]
@@ -82,7 +84,7 @@ public class TreeNodesInfoVMTests
 
         var siding = TreeNodesInfoVM.GetSidingInfo(FrameHostType.WallFrame);
         Assert.Equal(ConfigurationType.Siding, siding.Ct);
-        Assert.Equal("Roofing", siding.Nogging.DisplayName);
+        Assert.Equal("Siding", siding.Nogging.DisplayName);
         Assert.Equal("NoggingNotAlternating", siding.Nogging2.PreviewResourceImage);
         Assert.True(siding.CutOpenings.IsVisible && siding.Ridge.IsVisible && siding.Brace.IsVisible);
 
@@ -236,5 +238,6 @@ public class TreeNodesInfoVMTests
         tree.Ct = ConfigurationType.Wood;
         tree.SetTabNames(tabs, StructuralMaterialType.Steel);
         Assert.Equal("Bridging III", nogging.DisplayName);
+        Assert.Equal("King Studs", king.DisplayName);
     }
 }

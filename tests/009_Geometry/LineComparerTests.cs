@@ -26,7 +26,7 @@ public class LineComparerTests
     [Fact]
     public void DistinctDropsTheRepeatedLine()
     {
-        var lines = new[] { L(0, 0, 1, 0), L(0, 0, 0, 1), L(0, 0, 1, 0) };
+        var lines = new[] { L(0, 0, 1, 0), L(0, 0, 0, 1), L(0, 0, 1, 0), L(1, 0, 0, 0) };
         Assert.Equal(2, lines.Distinct(new LineComparer()).Count());
     }
 }

@@ -223,8 +223,8 @@ namespace GarroRio.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Uses the non-roaming LocalApplicationData folder. Only Delete is acted on, so every
-        /// other action returns the existing path unchanged.
+        /// Uses the non-roaming LocalApplicationData folder. An existing file is handled by
+        /// GetFullPath with the given action.
         /// </summary>
         public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
         {
@@ -245,17 +245,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                 }
             }
 
-            var path = Path.Combine(fullPath, FileName);
-            if (File.Exists(path))
-            {
-                if ((fileExistsAction == FileExistsAction.Delete))
-                {
-                    InputOutputUtilities.DeleteFile(path);
-                }
-            }
-
-
-            return path;
+            return GetFullPath(fullPath, FileName, fileExistsAction);
         }
 
         /// <summary>

@@ -73,7 +73,6 @@ namespace GarroRio.Utilities.ColorUtilities
                 m = L + L - v;
                 sv = (v - m) / v;
                 H *= 6.0;
-                // H = 1.0 gives sextant 6, which matches no case, so all channels stay at L.
                 sextant = (int)H;
                 fract = H - sextant;
                 vsf = v * sv * fract;
@@ -82,6 +81,7 @@ namespace GarroRio.Utilities.ColorUtilities
                 switch (sextant)
                 {
                     case 0:
+                    case 6:
                         r = v;
                         g = mid1;
                         b = m;

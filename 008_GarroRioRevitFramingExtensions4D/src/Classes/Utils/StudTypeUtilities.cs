@@ -7,9 +7,10 @@ namespace GarroRio.Revit.FramingExtensions4D.Classes.Utils
     public static class StudTypeUtilities
     {
         /// <summary>
-        /// The caption of a member type for the configuration and material, read from the key
-        /// "enumStudType" + (Steel) + (configuration other than Wood) + member type, e.g.
-        /// "enumStudTypeKingStud", "enumStudTypeSteelTopStud" or "enumStudTypeWoodLogNoggingStud".
+        /// The caption of a member type for the configuration and material, read from the first
+        /// key found of "enumStudType" + (Steel) + (configuration other than Wood) + member type,
+        /// "enumStudType" + (Steel) + member type and "enumStudType" + member type, e.g.
+        /// "enumStudTypeWoodLogNoggingStud", "enumStudTypeSteelTopStud" or "enumStudTypeKingStud".
         /// Blank where no caption applies.
         /// </summary>
         public static string GetEnumName(StudType studType, Config.ConfigurationType configurationType,
@@ -22,7 +23,16 @@ namespace GarroRio.Revit.FramingExtensions4D.Classes.Utils
 
             var material = materialType == StructuralMaterialType.Steel ? "Steel" : "";
             var configuration = configurationType == Config.ConfigurationType.Wood ? "" : configurationType.ToString();
-            return FramingLocalizationUtils.GetString("enumStudType" + material + configuration + studType, "");
+            foreach (var key in new[] { material + configuration, material, "" })
+            {
+                var name = FramingLocalizationUtils.GetString("enumStudType" + key + studType, "");
+                if (!string.IsNullOrEmpty(name))
+                {
+                    return name;
+                }
+            }
+
+            return "";
         }
     }
 }
