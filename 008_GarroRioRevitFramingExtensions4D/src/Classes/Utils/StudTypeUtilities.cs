@@ -1,3 +1,4 @@
+using System.Linq;
 using Autodesk.Revit.DB.Structure;
 using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses;
 using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
@@ -23,7 +24,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Classes.Utils
 
             var material = materialType == StructuralMaterialType.Steel ? "Steel" : "";
             var configuration = configurationType == Config.ConfigurationType.Wood ? "" : configurationType.ToString();
-            foreach (var key in new[] { material + configuration, material, "" })
+            foreach (var key in new[] { material + configuration, material, "" }.Distinct())
             {
                 var name = FramingLocalizationUtils.GetString("enumStudType" + key + studType, "");
                 if (!string.IsNullOrEmpty(name))
