@@ -22,7 +22,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Classes.WorkShop
         public bool SetViewName(View view, string name, string viewNamePrefix = "",
             bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
-            // Any other exception is swallowed and reported as success.
+            // Any other exception is swallowed and reported as failure.
             try
             {
                 if (view != null && !string.IsNullOrWhiteSpace(viewNamePrefix + name))
@@ -77,7 +77,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch { return false; }
             return true;
         }
     }

@@ -93,11 +93,11 @@ public partial class CollapsableAsyncMainView
         double widthPrev = e.PreviousSize.Width;
 
         // This runs once, on the first resize after a real previous width. It records the content
-        // width and lets only the height follow the content, so setting Width later is not
-        // overridden.
+        // width, or the width before it when this resize is a collapse, and lets only the height
+        // follow the content, so setting Width later is not overridden.
         if (_widthOnStart == 0 && widthPrev != 0)
         {
-            _widthOnStart = widthNew;
+            _widthOnStart = Math.Abs(widthNew - _widthCollapsed) < 1 ? widthPrev : widthNew;
             SizeToContent = SizeToContent.Height;
             Width = widthNew;
 
