@@ -1,11 +1,3 @@
-using GarroRio.TreeListViewControl.TreeListViewCustom;
-using GarroRio.Wpf.Common;
-using GarroRio.Wpf.Controls;
-using GarroRio.Wpf.Extensions;
-using GarroRio.HelpWindow;
-using GarroRio.Wpf.Styles;
-using Ac.WpfControls;
-
 namespace GarroRio.Wpf.Preload;
 
 /// <summary>

@@ -7,7 +7,6 @@ using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewM
 using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
 using GarroRio.Revit.FramingExtensions4D.Forms.RP;
 using GarroRio.Wpf.Extensions.ObservableCollections;
-using System;
 using System.Linq;
 using NoggingInfoVM = GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.NoggingInfoVM;
 

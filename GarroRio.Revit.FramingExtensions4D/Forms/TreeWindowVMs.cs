@@ -3,7 +3,6 @@ using GarroRio.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using GarroRio.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations;
 using GarroRio.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
 using GarroRio.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
-using GarroRio.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
 using GarroRio.Wpf.Extensions.ObservableCollections;
 using Autodesk.Revit.DB;
 using Prism.Events;

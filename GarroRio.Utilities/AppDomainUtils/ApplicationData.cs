@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Autodesk.Revit.UI;
-using GarroRio.Utilities;
 using GarroRio.Utilities.FileUtils;
 using GarroRio.Utilities.SerializationUtils;
 

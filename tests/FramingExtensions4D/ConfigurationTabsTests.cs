@@ -7,7 +7,6 @@ using Autodesk.Revit.DB.Structure;
 using GarroRio.CommonControls.UI.TreeConfiguration.Classes;
 using GarroRio.Revit.FramingExtensions4D;
 using GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers;
 using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;

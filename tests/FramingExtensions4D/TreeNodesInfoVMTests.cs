@@ -1,9 +1,7 @@
-using System.Linq;
 using Autodesk.Revit.DB.Structure;
 using GarroRio.Revit.FramingExtensions4D;
 using GarroRio.Revit.FramingExtensions4D.Classes;
 using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses;
-using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
 using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
 using GarroRio.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GarroRio.SmartBrowser.Mui;
 using GarroRio.SmartBrowser.Mui.Converters;
 using Xunit;
 

@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Windows;
 using GarroRio.Common.UI.ViewInitialization;

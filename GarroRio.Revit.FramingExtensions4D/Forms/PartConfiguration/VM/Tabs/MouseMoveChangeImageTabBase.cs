@@ -1,10 +1,8 @@
 using GarroRio.CommonControls.UI.TreeConfiguration.Classes;
 using GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using GarroRio.Revit.FramingExtensions4D;
 using GarroRio.Wpf.Extensions.Base;
 using GarroRio.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
-using System.Linq;
 using System.Xml.Serialization;
 using System.Windows.Input;
 

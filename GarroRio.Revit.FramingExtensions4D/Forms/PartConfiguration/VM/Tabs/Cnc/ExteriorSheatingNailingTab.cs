@@ -1,6 +1,5 @@
 using GarroRio.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
-using System.Text;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

@@ -1,4 +1,3 @@
-using System.Text;
 using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout

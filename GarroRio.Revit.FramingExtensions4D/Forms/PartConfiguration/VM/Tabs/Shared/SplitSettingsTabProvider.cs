@@ -1,5 +1,4 @@
 using GarroRio.Revit.FramingExtensions4D.Classes.Utils;
-using System.Text;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared
 {

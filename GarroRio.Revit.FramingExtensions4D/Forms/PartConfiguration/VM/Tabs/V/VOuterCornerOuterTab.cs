@@ -1,5 +1,4 @@
 using Ac.Mui;
-using System.Text;
 
 namespace GarroRio.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V
 {
