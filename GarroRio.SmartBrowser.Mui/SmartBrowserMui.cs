@@ -14,7 +14,7 @@ public static class SmartBrowserMui
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetString(string mlCode, string defaultValue = "")
     {
-        return Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, (string)null, false, false);
+        return Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
     }
 
     /// <summary>
@@ -24,7 +24,7 @@ public static class SmartBrowserMui
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetString(string name, object[] arguments)
     {
-        return Localization.GetString(Assembly.GetCallingAssembly(), name, arguments, (string)null, (string)null, false, false);
+        return Localization.GetString(Assembly.GetCallingAssembly(), name, arguments, null, null, false, false);
     }
 
     public static void SetControlsText(Control container)

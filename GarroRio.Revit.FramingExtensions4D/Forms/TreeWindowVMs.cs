@@ -184,31 +184,31 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms
                         {
                             case DimensionableItemType.MainElementThickness:
                             case DimensionableItemType.MainElementHeight:
-                                imageCode += $"HE";
+                                imageCode += "HE";
                                 break;
                             case DimensionableItemType.Opening:
-                                imageCode += $"OO";
+                                imageCode += "OO";
                                 break;
                             case DimensionableItemType.Heel:
-                                imageCode += $"HH";
+                                imageCode += "HH";
                                 break;
                             case DimensionableItemType.TopOrBottomDetail:
-                                imageCode += $"TD";
+                                imageCode += "TD";
                                 break;
                             case DimensionableItemType.SecondaryElement:
-                                imageCode += $"SC";
+                                imageCode += "SC";
                                 break;
                             case DimensionableItemType.SheathingOrPlanking:
-                                imageCode += $"NC";
+                                imageCode += "NC";
                                 break;
                             case DimensionableItemType.WSliceLength:
-                                imageCode += $"WS";
+                                imageCode += "WS";
                                 break;
                             case DimensionableItemType.MainElementCutDetail:
-                                imageCode += $"PC";
+                                imageCode += "PC";
                                 break;
                             case DimensionableItemType.RaftersBrackets:
-                                imageCode += $"RB";
+                                imageCode += "RB";
                                 break;
                         }
 
@@ -258,7 +258,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms
                     imageCode += "C";
                 }
                 imageCode += ".png";
-                TabInnerImage = $"..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
             }
             catch { }
         }
@@ -292,7 +292,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms
                 if (settings.MainElementPriorities.Back())
                     imageCode += "B";
                 imageCode += ".png";
-                TabInnerImage = $"..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
             }
             catch { }
         }
@@ -314,7 +314,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms
                 if (settings.PositioningRule == DimensionPositioningRules.TotalLength) imageCode += "TL";
                 if (settings.PositioningRule == DimensionPositioningRules.NominalSize) imageCode += "NS";
                 imageCode += ".png";
-                TabInnerImage = $"..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
             }
             catch { }
         }
@@ -339,7 +339,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms
                 // "NonStandartCutsNSJ.png".
                 if (settings.JoinNonStandartCuts) imageCode += "J";
                 imageCode += ".png";
-                TabInnerImage = $"..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
             }
             catch { }
         }
@@ -367,7 +367,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms
                 else
                     if (settings.JoinStandartCuts) imageCode += "J";
                 imageCode += ".png";
-                TabInnerImage = $"..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
             }
             catch { }
         }
@@ -394,7 +394,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms
                 // joined, with a value of 6 gives "OpeningsTLJDO.png".
                 if (settings.CutIsOpeningIfBiggerThen > 4) imageCode += "DO"; else imageCode += "DC";
                 imageCode += ".png";
-                TabInnerImage = $"..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
             }
             catch { }
         }
@@ -416,7 +416,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms
                 if (settings.MainElementSplitOnEquality.SplitDimensionsOnEquality)
                     imageCode += "J";
                 imageCode += ".png";
-                TabInnerImage = $"..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageCode;
             }
             catch { }
         }

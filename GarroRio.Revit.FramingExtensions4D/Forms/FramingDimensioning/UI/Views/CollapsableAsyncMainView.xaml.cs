@@ -59,8 +59,8 @@ public partial class CollapsableAsyncMainView
         InitializeComponent();
 
         DataContext = viewModel;
-        SizeChanged += OnWindowSizeChanged!;
-        SourceInitialized += OnSourceInitialized!;
+        SizeChanged += OnWindowSizeChanged;
+        SourceInitialized += OnSourceInitialized;
     }
 
     private void OnSourceInitialized(object? sender, EventArgs e)
@@ -130,7 +130,7 @@ public partial class CollapsableAsyncMainView
         var template = GetTemplateChild("btnCollapse");
         Width = _widthCollapsed;
         if (template is not null)
-            ((((Button)template).Content as XamlImage) as FrameworkElement)!.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
+            (((Button)template).Content as XamlImage)!.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
 
     }
 
@@ -147,13 +147,13 @@ public partial class CollapsableAsyncMainView
         if (Width == _widthCollapsed)
         {
             Width = _widthOnStart;
-            ((((Button)sender).Content as XamlImage) as FrameworkElement)!.SetResourceReference(TemplateProperty, "Icon_ArrowsLeft");
+            (((Button)sender).Content as XamlImage)!.SetResourceReference(TemplateProperty, "Icon_ArrowsLeft");
             Title = _title;
         }
         else
         {
             Width = _widthCollapsed;
-            ((((Button)sender).Content as XamlImage) as FrameworkElement)!.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
+            (((Button)sender).Content as XamlImage)!.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
             // The title is cleared so it does not overflow the narrow strip.
             Title = "";
         }
