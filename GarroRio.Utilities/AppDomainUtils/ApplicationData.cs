@@ -57,9 +57,7 @@ namespace GarroRio.Utilities.AppDomainUtils
             toolFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH52_HACK", toolFolder);
 
             var productToolFolder = Path.Combine(productFolder, toolFolder);
-            var path = Path.Combine(appDataFolder, productToolFolder);
-
-            return path;
+            return Path.Combine(appDataFolder, productToolFolder);
         }
 
         /// <summary>
@@ -105,8 +103,7 @@ namespace GarroRio.Utilities.AppDomainUtils
         public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
         {
             var appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var path = Path.Combine(appDataFolder, t4rName, toolWithVersionName);
-            return path;
+            return Path.Combine(appDataFolder, t4rName, toolWithVersionName);
         }
 
         public static string GetApplicationData()
@@ -114,8 +111,7 @@ namespace GarroRio.Utilities.AppDomainUtils
             var appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productFolder = GarroRio.Utilities.Properties.Resources.ApplicationData_ProductH52;
             productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH52", productFolder);
-            var path = Path.Combine(appDataFolder, productFolder);
-            return path;
+            return Path.Combine(appDataFolder, productFolder);
         }
 
         /// <summary>
@@ -166,9 +162,8 @@ namespace GarroRio.Utilities.AppDomainUtils
                 }
             }
 
-            string appdDataFolderFull;
             // The path is joined with a literal backslash, so Windows separators are assumed.
-            appdDataFolderFull = fullPath + "\\" + fileName;
+            var appdDataFolderFull = fullPath + "\\" + fileName;
             if (File.Exists(appdDataFolderFull))
             {
                 switch (fileExistsAction)
@@ -184,7 +179,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                         {
                             File.Delete(appdDataFolderFull);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             int i = 1;
                             do
@@ -267,8 +262,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                 appdDataFolder += "\\" + folders[i];
             }
 
-            string appdDataFolderFull;
-            appdDataFolderFull = fullPath + "\\" + FileName;
+            var appdDataFolderFull = fullPath + "\\" + FileName;
             if (File.Exists(appdDataFolderFull))
             {
                 switch (fileExistsAction)
@@ -281,7 +275,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                         {
                             File.Delete(appdDataFolderFull);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             int i = 1;
                             do
@@ -372,8 +366,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                 }
             }
 
-            string appdDataFolderFull;
-            appdDataFolderFull = fullPath + "\\" + FileName;
+            var appdDataFolderFull = fullPath + "\\" + FileName;
             if (File.Exists(appdDataFolderFull))
             {
                 switch (fileExistsAction)
@@ -386,7 +379,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                         {
                             File.Delete(appdDataFolderFull);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             int i = 1;
                             do
@@ -474,8 +467,7 @@ namespace GarroRio.Utilities.AppDomainUtils
             var localFileName = GetFileName(sFileName, false);
             if (File.Exists(localFileName))
             {
-                var result = Serializer.DeserializeXml(oSerializationClass, localFileName, false, false);
-                return result;
+                return Serializer.DeserializeXml(oSerializationClass, localFileName, false, false);
             }
 
             return null;
@@ -494,8 +486,7 @@ namespace GarroRio.Utilities.AppDomainUtils
 
             if (File.Exists(fileName))
             {
-                var result = Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
-                return result;
+                return Serializer.DeserializeXml(oSerializationClass, fileName, false, false);
             }
 
             return null;
@@ -507,10 +498,9 @@ namespace GarroRio.Utilities.AppDomainUtils
         public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
         {
             var productToolFolder = Path.Combine(productFolder, subProductFolder);
-            var fileName = GetFullPath(Path.Combine(Environment.GetFolderPath(
+            return GetFullPath(Path.Combine(Environment.GetFolderPath(
                     Environment.SpecialFolder.ApplicationData), productToolFolder), sFileName,
                 FileExistsAction.None);
-            return fileName;
         }
 
 
@@ -533,7 +523,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                         {
                             File.Delete(appdDataFolderFull);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             int i = 1;
                             do
@@ -594,11 +584,11 @@ namespace GarroRio.Utilities.AppDomainUtils
                     File.Delete(fileName);
                     return true;
                 }
-                catch (UnauthorizedAccessException uaex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -618,11 +608,11 @@ namespace GarroRio.Utilities.AppDomainUtils
                 File.Delete(fileName);
                 return true;
             }
-            catch (UnauthorizedAccessException uaex)
+            catch (UnauthorizedAccessException)
             {
                 return false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
@@ -649,11 +639,11 @@ namespace GarroRio.Utilities.AppDomainUtils
                     File.Delete(fileName);
                     return true;
                 }
-                catch (UnauthorizedAccessException uaex)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -673,11 +663,10 @@ namespace GarroRio.Utilities.AppDomainUtils
                 var localFileName = GetFileName(sFileName, false);
                 if (File.Exists(localFileName))
                 {
-                    var result = Serializer.DeserializeXml(oSerializationClass, localFileName, false, false);
-                    return result;
+                    return Serializer.DeserializeXml(oSerializationClass, localFileName, false, false);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }
@@ -694,8 +683,7 @@ namespace GarroRio.Utilities.AppDomainUtils
         {
             if (File.Exists(fullPath))
             {
-                var result = Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck);
-                return result;
+                return Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck);
             }
 
             return null;
@@ -703,9 +691,7 @@ namespace GarroRio.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            var localFileName = GetFileName(sFileName, false);
-
-            return localFileName;
+            return GetFileName(sFileName, false);
         }
 
         /// <summary>
@@ -773,10 +759,8 @@ namespace GarroRio.Utilities.AppDomainUtils
         {
             var productToolFolder = Path.Combine(productFolder, subProductFolder);
 
-            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
                 productToolFolder);
-
-            return path;
         }
 
         /// <summary>
@@ -791,7 +775,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                     File.Delete(fullPath);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }

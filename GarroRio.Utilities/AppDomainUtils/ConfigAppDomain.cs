@@ -17,8 +17,7 @@ namespace GarroRio.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            var value = GetValue("PelreLiaRevitBidExtentionsH52.LibraryPathFull", "");
-            return value.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH52.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -34,8 +33,7 @@ namespace GarroRio.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            var value = GetValue("PelreLiaRevitBidExtentionsH52.LibraryPath", "");
-            return value.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH52.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -53,8 +51,7 @@ namespace GarroRio.Utilities.AppDomainUtils
         {
             try
             {
-                var value = GetValue("GarroRio.Domain.LibraryPath", "");
-                return value.ToString();
+                return GetValue("GarroRio.Domain.LibraryPath", "");
             }
             catch
             {
@@ -67,8 +64,7 @@ namespace GarroRio.Utilities.AppDomainUtils
         {
             try
             {
-                var value = GetValue("Ac.Domain.DataFolderPath", "");
-                return value.ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -189,7 +185,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                 Progress.HideCancelButton();
                 SetValue("PelreLiaRevitBidExtentionsH52.ActiveFunction", "");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -213,8 +209,7 @@ namespace GarroRio.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            var value = GetValue("PelreLiaRevitBidExtentionsH52.ComponentDisplayName", "");
-            return value.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH52.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -224,8 +219,7 @@ namespace GarroRio.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            var value = GetValue("PelreLiaRevitBidExtentionsH52.ActiveFunction", "");
-            return value.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH52.ActiveFunction", "");
         }
 
         /// <summary>
@@ -233,8 +227,7 @@ namespace GarroRio.Utilities.AppDomainUtils
         /// </summary>
         public static string GetComponentName()
         {
-            var value = GetValue("PelreLiaRevitBidExtentionsH52.ComponentName", "tools4revit");
-            return value.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH52.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -244,8 +237,7 @@ namespace GarroRio.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            var value = GetValue("PelreLiaRevitBidExtentionsH52.DisplayVersion", "");
-            return value.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH52.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -255,8 +247,7 @@ namespace GarroRio.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            var value = GetValue("PelreLiaRevitBidExtentionsH52.ProgramDataForlder", "");
-            return value.ToString();
+            return GetValue("PelreLiaRevitBidExtentionsH52.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
@@ -269,15 +260,14 @@ namespace GarroRio.Utilities.AppDomainUtils
                     HttpLinkLauncher.OpenLink(url);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
 
         public static string GetHelpUrl(string defaultValue = "")
         {
-            var value = GetValue("PelreLiaRevitBidExtentionsH52.HelpURL", defaultValue);
-            return value;
+            return GetValue("PelreLiaRevitBidExtentionsH52.HelpURL", defaultValue);
         }
 
         public static void SetComponentLibraryUnitType(string unitType)
@@ -295,8 +285,7 @@ namespace GarroRio.Utilities.AppDomainUtils
         {
             try
             {
-                var value = GetValue("Ac.RevitTRME.Extentions.LibraryUnitType", "");
-                return value;
+                return GetValue("Ac.RevitTRME.Extentions.LibraryUnitType", "");
             }
             catch
             {

@@ -24,8 +24,7 @@ namespace GarroRio.Revit.Extentions.Calculate.Heating
         {
             // Each value is formatted with the current culture, so the decimal separator in Power
             // and Length depends on the machine's locale; symbol must be non-null or this throws.
-            string s = $"symbolId={symbol.Id.ToString()};Power={Power.ToString()};Length={Length.ToString()}";
-            return s;
+            return $"symbolId={symbol.Id};Power={Power};Length={Length}";
         }
     }
 }
