@@ -69,14 +69,14 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms
             _sas.DimesnionPrioritys.Priority.ForEach(x => { x.PropertyChanged += SettingsChangeed; });
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
             // This runs last so the handlers above are in place. It ends with one forced refresh.
-            TestInit();
+            InitTreeNodes();
         }
 
         /// <summary>
         /// Builds four nodes in a fixed order. The order of the Add calls decides their order in
         /// TreeNodes.
         /// </summary>
-        void TestInit()
+        void InitTreeNodes()
         {
             var CommonDims = new CommonDimensioningInViewTabProvider();
             var DimRules = new DimensioningRulesTabProvider();

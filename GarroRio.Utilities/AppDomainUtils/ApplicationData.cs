@@ -151,25 +151,25 @@ namespace GarroRio.Utilities.AppDomainUtils
                 // Levels are split on backslash and created one at a time beneath appDataFolder.
                 // appDataFolder itself is expected to exist.
                 var folders = productToolFolder.Split('\\');
-                string appdDataFolder = appDataFolder;
+                string currentFolder = appDataFolder;
                 foreach (string folder in folders)
                 {
-                    appdDataFolder = Path.Combine(appdDataFolder, folder);
-                    if (!Directory.Exists(appdDataFolder))
+                    currentFolder = Path.Combine(currentFolder, folder);
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(appdDataFolder);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
 
             // The path is joined with a literal backslash, so Windows separators are assumed.
-            var appdDataFolderFull = fullPath + "\\" + fileName;
-            if (File.Exists(appdDataFolderFull))
+            var filePath = fullPath + "\\" + fileName;
+            if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(appdDataFolderFull);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
                     case FileExistsAction.DeleteOrAddIndex:
                         // The delete can throw, for example on a locked file, and the catch then
@@ -177,7 +177,7 @@ namespace GarroRio.Utilities.AppDomainUtils
                         // is not created.
                         try
                         {
-                            File.Delete(appdDataFolderFull);
+                            File.Delete(filePath);
                         }
                         catch (Exception)
                         {
@@ -188,9 +188,9 @@ namespace GarroRio.Utilities.AppDomainUtils
                                 // FileName, so only the bare name gets the index.
                                 var newName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() +
                                               Path.GetExtension(FileName);
-                                appdDataFolderFull = Path.Combine(fullPath, newName);
+                                filePath = Path.Combine(fullPath, newName);
                                 i++;
-                            } while (File.Exists(appdDataFolderFull));
+                            } while (File.Exists(filePath));
                         }
 
                         break;
@@ -202,9 +202,9 @@ namespace GarroRio.Utilities.AppDomainUtils
                         {
                             var newName = Path.GetFileNameWithoutExtension(FileName) + j.ToString() +
                                           Path.GetExtension(FileName);
-                            appdDataFolderFull = Path.Combine(fullPath, newName);
+                            filePath = Path.Combine(fullPath, newName);
                             j++;
-                        } while (File.Exists(appdDataFolderFull));
+                        } while (File.Exists(filePath));
 
                         break;
                 }
@@ -213,7 +213,7 @@ namespace GarroRio.Utilities.AppDomainUtils
 
             // With None, this can be the path of an existing file. With the other actions it is a
             // path where no file currently exists.
-            return appdDataFolderFull;
+            return filePath;
         }
 
         /// <summary>
@@ -228,13 +228,13 @@ namespace GarroRio.Utilities.AppDomainUtils
             {
                 // Folder is split on backslash, and each level is created in turn.
                 var folders = Folder.Split('\\');
-                string appdDataFolder = appDataFolder;
+                string currentFolder = appDataFolder;
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
-                    appdDataFolder += "\\" + folders[i];
-                    if (!Directory.Exists(appdDataFolder))
+                    currentFolder += "\\" + folders[i];
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(appdDataFolder);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -252,28 +252,28 @@ namespace GarroRio.Utilities.AppDomainUtils
             // Creates Folder and each sub-folder of FileName; the last part is the file's own
             // name, so it is appended but never created.
             var folders = FileName.Split('\\');
-            string appdDataFolder = Folder;
+            string currentFolder = Folder;
             for (int i = 0; i <= folders.Length - 1; i++)
             {
-                if (!Directory.Exists(appdDataFolder))
+                if (!Directory.Exists(currentFolder))
                 {
-                    Directory.CreateDirectory(appdDataFolder);
+                    Directory.CreateDirectory(currentFolder);
                 }
-                appdDataFolder += "\\" + folders[i];
+                currentFolder += "\\" + folders[i];
             }
 
-            var appdDataFolderFull = fullPath + "\\" + FileName;
-            if (File.Exists(appdDataFolderFull))
+            var filePath = fullPath + "\\" + FileName;
+            if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(appdDataFolderFull);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(appdDataFolderFull);
+                            File.Delete(filePath);
                         }
                         catch (Exception)
                         {
@@ -282,9 +282,9 @@ namespace GarroRio.Utilities.AppDomainUtils
                             {
                                 var newName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() +
                                               Path.GetExtension(FileName);
-                                appdDataFolderFull = Path.Combine(fullPath, newName);
+                                filePath = Path.Combine(fullPath, newName);
                                 i++;
-                            } while (File.Exists(appdDataFolderFull));
+                            } while (File.Exists(filePath));
                         }
 
                         break;
@@ -294,16 +294,16 @@ namespace GarroRio.Utilities.AppDomainUtils
                         {
                             var newName = Path.GetFileNameWithoutExtension(FileName) + j.ToString() +
                                           Path.GetExtension(FileName);
-                            appdDataFolderFull = Path.Combine(fullPath, newName);
+                            filePath = Path.Combine(fullPath, newName);
                             j++;
-                        } while (File.Exists(appdDataFolderFull));
+                        } while (File.Exists(filePath));
 
                         break;
                 }
             }
 
 
-            return appdDataFolderFull;
+            return filePath;
         }
 
         /// <summary>
@@ -327,13 +327,13 @@ namespace GarroRio.Utilities.AppDomainUtils
             if (!Directory.Exists(fullPath))
             {
                 var folders = FolderName.Split('\\');
-                string appdDataFolder = Folder;
+                string currentFolder = Folder;
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
-                    appdDataFolder += "\\" + folders[i];
-                    if (!Directory.Exists(appdDataFolder))
+                    currentFolder += "\\" + folders[i];
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(appdDataFolder);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -355,29 +355,29 @@ namespace GarroRio.Utilities.AppDomainUtils
             if (!Directory.Exists(fullPath))
             {
                 var folders = productFolder.Split('\\');
-                string appdDataFolder = appDataFolder;
+                string currentFolder = appDataFolder;
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
-                    appdDataFolder += "\\" + folders[i];
-                    if (!Directory.Exists(appdDataFolder))
+                    currentFolder += "\\" + folders[i];
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(appdDataFolder);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
 
-            var appdDataFolderFull = fullPath + "\\" + FileName;
-            if (File.Exists(appdDataFolderFull))
+            var filePath = fullPath + "\\" + FileName;
+            if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(appdDataFolderFull);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(appdDataFolderFull);
+                            File.Delete(filePath);
                         }
                         catch (Exception)
                         {
@@ -386,9 +386,9 @@ namespace GarroRio.Utilities.AppDomainUtils
                             {
                                 var newName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() +
                                               Path.GetExtension(FileName);
-                                appdDataFolderFull = Path.Combine(fullPath, newName);
+                                filePath = Path.Combine(fullPath, newName);
                                 i++;
-                            } while (File.Exists(appdDataFolderFull));
+                            } while (File.Exists(filePath));
                         }
 
                         break;
@@ -398,15 +398,15 @@ namespace GarroRio.Utilities.AppDomainUtils
                         {
                             var newName = Path.GetFileNameWithoutExtension(FileName) + j.ToString() +
                                           Path.GetExtension(FileName);
-                            appdDataFolderFull = Path.Combine(fullPath, newName);
+                            filePath = Path.Combine(fullPath, newName);
                             j++;
-                        } while (File.Exists(appdDataFolderFull));
+                        } while (File.Exists(filePath));
 
                         break;
                 }
             }
 
-            return appdDataFolderFull;
+            return filePath;
         }
 
         /// <summary>
@@ -435,13 +435,13 @@ namespace GarroRio.Utilities.AppDomainUtils
             if (!Directory.Exists(path))
             {
                 var folders = productToolFolder.Split('\\');
-                string appdDataFolder = appDataFolder;
+                string currentFolder = appDataFolder;
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
-                    appdDataFolder += "\\" + folders[i];
-                    if (!Directory.Exists(appdDataFolder))
+                    currentFolder += "\\" + folders[i];
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(appdDataFolder);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -510,18 +510,18 @@ namespace GarroRio.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFullPath(string folder, string FileName, FileExistsAction fileExistsAction)
         {
-            var appdDataFolderFull = folder + "\\" + FileName;
-            if (File.Exists(appdDataFolderFull))
+            var filePath = folder + "\\" + FileName;
+            if (File.Exists(filePath))
             {
                 switch (fileExistsAction)
                 {
                     case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(appdDataFolderFull);
+                        InputOutputUtilities.DeleteFile(filePath);
                         break;
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete(appdDataFolderFull);
+                            File.Delete(filePath);
                         }
                         catch (Exception)
                         {
@@ -530,9 +530,9 @@ namespace GarroRio.Utilities.AppDomainUtils
                             {
                                 var newName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() +
                                               Path.GetExtension(FileName);
-                                appdDataFolderFull = Path.Combine(folder, newName);
+                                filePath = Path.Combine(folder, newName);
                                 i++;
-                            } while (File.Exists(appdDataFolderFull));
+                            } while (File.Exists(filePath));
                         }
 
                         break;
@@ -542,15 +542,15 @@ namespace GarroRio.Utilities.AppDomainUtils
                         {
                             var newName = Path.GetFileNameWithoutExtension(FileName) + j.ToString() +
                                           Path.GetExtension(FileName);
-                            appdDataFolderFull = Path.Combine(folder, newName);
+                            filePath = Path.Combine(folder, newName);
                             j++;
-                        } while (File.Exists(appdDataFolderFull));
+                        } while (File.Exists(filePath));
 
                         break;
                 }
             }
 
-            return appdDataFolderFull;
+            return filePath;
         }
 
 

@@ -29,31 +29,31 @@ namespace GarroRio.Revit.FramingExtensions4D.Classes.WorkShop
                 {
                     if (tryToSetOtherNameIfFailedToSetPassedOne)
                     {
-                        string name2 = name;
-                        string s = name2;//مثال bc1 
+                        string candidateName = name;
+                        string baseName = candidateName;//مثال bc1 
                         // Trailing digits are stripped so numbered alternatives replace an
                         // existing number instead of appending to it, e.g. "bc1" gives the base
                         // "bc".
-                        while (s.Length > 0 && Char.IsDigit(s[s.Length - 1]))
-                            s = s.Substring(0, s.Length - 1);//مثال bc
+                        while (baseName.Length > 0 && Char.IsDigit(baseName[baseName.Length - 1]))
+                            baseName = baseName.Substring(0, baseName.Length - 1);//مثال bc
                         // Stops after 50 attempts, leaving whatever name the view last accepted.
                         for (int i = 1; i <= 50; i++)
                         {
                             try
                             {
-                                view.SetViewName(viewNamePrefix + name2);
-                                if (view.GetViewName() == viewNamePrefix + name2)
+                                view.SetViewName(viewNamePrefix + candidateName);
+                                if (view.GetViewName() == viewNamePrefix + candidateName)
                                     break;
                                 // Adds one space before the number when the base does not already
                                 // end in one, e.g. "bc" gives "bc 1", "bc 2", and so on.
-                                if (s.Length > 0 && s[s.Length - 1] != ' ') s += " ";
-                                name2 = s + i;
+                                if (baseName.Length > 0 && baseName[baseName.Length - 1] != ' ') baseName += " ";
+                                candidateName = baseName + i;
                             }
                             catch
                             {
                                 // A failed set throws, and the next try uses the unstripped name
                                 // plus the counter, e.g. "bc1" gives "bc11".
-                                name2 = name + i;
+                                candidateName = name + i;
                             }
                         }
                     }

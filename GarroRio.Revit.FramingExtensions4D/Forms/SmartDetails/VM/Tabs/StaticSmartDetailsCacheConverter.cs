@@ -96,11 +96,11 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
         {
             // Non-family types or a missing family give null here, which falls through to
             // Undefined.
-            var famPlacemementType = (fs as FamilySymbol)?.Family?.FamilyPlacementType;
-            if (famPlacemementType == FamilyPlacementType.CurveBased)
+            var familyPlacementType = (fs as FamilySymbol)?.Family?.FamilyPlacementType;
+            if (familyPlacementType == FamilyPlacementType.CurveBased)
                 return DetailPlacementType.LineBased;
 
-            if (famPlacemementType == FamilyPlacementType.WorkPlaneBased)
+            if (familyPlacementType == FamilyPlacementType.WorkPlaneBased)
                 return DetailPlacementType.PointBased;
 
             return DetailPlacementType.Undefined;
