@@ -1,3 +1,5 @@
+using Autodesk.Revit.DB;
+
 namespace GarroRio.Revit.Extentions.Forms {
     /// <summary>
     /// Mutable snapshot of one selected element: its id, insertion point, host and orientation.
@@ -5,13 +7,13 @@ namespace GarroRio.Revit.Extentions.Forms {
     /// stored values to the element's current state in the model.
     /// </summary>
     public class SelectedElementsInfo {
-        private Autodesk.Revit.DB.ElementId _id;
-        private Autodesk.Revit.DB.XYZ _insertionPoint;
-        private Autodesk.Revit.DB.Element _host;
-        private Autodesk.Revit.DB.XYZ _facingOrientation;
-        private Autodesk.Revit.DB.XYZ _handOrientation;
+        private ElementId _id;
+        private XYZ _insertionPoint;
+        private Element _host;
+        private XYZ _facingOrientation;
+        private XYZ _handOrientation;
         private double _rotation;
-        public Autodesk.Revit.DB.XYZ HandOrientation {
+        public XYZ HandOrientation {
             get {
                 return _handOrientation;
             }
@@ -19,7 +21,7 @@ namespace GarroRio.Revit.Extentions.Forms {
                 _handOrientation = value;
             }
         }
-        public Autodesk.Revit.DB.XYZ FacingOrientation {
+        public XYZ FacingOrientation {
             get {
                 return _facingOrientation;
             }
@@ -35,7 +37,7 @@ namespace GarroRio.Revit.Extentions.Forms {
                 _rotation = value;
             }
         }
-        public Autodesk.Revit.DB.Element Host {
+        public Element Host {
             get {
                 return _host;
             }
@@ -47,7 +49,7 @@ namespace GarroRio.Revit.Extentions.Forms {
         /// Leaves facing, hand orientation and rotation unset: the two XYZ fields stay null and
         /// rotation stays 0, so readers must not treat 0 as a measured angle.
         /// </summary>
-        public SelectedElementsInfo(Autodesk.Revit.DB.ElementId id, Autodesk.Revit.DB.XYZ insertionPoint, Autodesk.Revit.DB.Element host) {
+        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host) {
             _id=id;
             _insertionPoint=insertionPoint;
             _host=host;
@@ -55,7 +57,7 @@ namespace GarroRio.Revit.Extentions.Forms {
         /// <summary>
         /// Note the argument order: facing, then rotation, then hand orientation last.
         /// </summary>
-        public SelectedElementsInfo(Autodesk.Revit.DB.ElementId id, Autodesk.Revit.DB.XYZ insertionPoint, Autodesk.Revit.DB.Element host, Autodesk.Revit.DB.XYZ facing, double rotation, Autodesk.Revit.DB.XYZ handOrientation) {
+        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host, XYZ facing, double rotation, XYZ handOrientation) {
             _id=id;
             _insertionPoint=insertionPoint;
             _host=host;
@@ -63,7 +65,7 @@ namespace GarroRio.Revit.Extentions.Forms {
             _rotation=rotation;
             _handOrientation=handOrientation;
         }
-        public Autodesk.Revit.DB.XYZ InsertionPoint {
+        public XYZ InsertionPoint {
             get {
                 return _insertionPoint;
             }
@@ -71,7 +73,7 @@ namespace GarroRio.Revit.Extentions.Forms {
                 _insertionPoint=value;
             }
         }
-        public Autodesk.Revit.DB.ElementId Id {
+        public ElementId Id {
             get {
                 return _id;
             }

@@ -1,4 +1,5 @@
 using GarroRio.ElementUtils;
+using GarroRio.Revit.FramingExtensions4D.Classes.WorkShop.VM;
 using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.Controllers;
 using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.Model;
 using GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurations;
@@ -43,7 +44,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
             return null;
         }
 
-        private List<Classes.WorkShop.VM.ElementAndIdAndName> GetValidTypes(SelectCategory selectedCategory)
+        private List<ElementAndIdAndName> GetValidTypes(SelectCategory selectedCategory)
         {
             // Both list builders query the same cache with the same arguments and differ only in
             // how they filter the result.
@@ -53,7 +54,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 
             // The "None" entry is always first and carries an invalid id and a null element, so
             // the picker can express "no type".
-            var output = new List<Classes.WorkShop.VM.ElementAndIdAndName> { new Classes.WorkShop.VM.ElementAndIdAndName(null, ElementId.InvalidElementId, Ac.Mui.Localization.GetString("cNone")) };
+            var output = new List<ElementAndIdAndName> { new ElementAndIdAndName(null, ElementId.InvalidElementId, Ac.Mui.Localization.GetString("cNone")) };
             // Keeps family symbols whose family is work-plane based or curve based. The nested
             // curve-based test repeats the outer alternative and adds no cases.
             output.AddRange(preList.Where(fs => fs.Elem is FamilySymbol familySymbol &&
@@ -62,12 +63,12 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
             return output;
         }
 
-        private List<Classes.WorkShop.VM.ElementAndIdAndName> GetPointBasedTypes(SelectCategory selectedCategory)
+        private List<ElementAndIdAndName> GetPointBasedTypes(SelectCategory selectedCategory)
         {
             var preList = SmartDetailsCacheController.GetNonFilteredElementsByCategory(DetailSettings.doc,
                 selectedCategory.ToBuiltinCategories(), true);
 
-            Func<Classes.WorkShop.VM.ElementAndIdAndName, bool> filterExpression = (fs) =>  fs.Elem is FamilySymbol familySymbol &&
+            Func<ElementAndIdAndName, bool> filterExpression = (fs) =>  fs.Elem is FamilySymbol familySymbol &&
                                             familySymbol.Family.FamilyPlacementType == FamilyPlacementType.WorkPlaneBased;
 
             // Fabrication ductwork replaces the work-plane filter and keeps every cached entry,
@@ -88,7 +89,7 @@ namespace GarroRio.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
             }
 
 
-            var output = new List<Classes.WorkShop.VM.ElementAndIdAndName> { new Classes.WorkShop.VM.ElementAndIdAndName(null, ElementId.InvalidElementId, Ac.Mui.Localization.GetString("cNone")) };
+            var output = new List<ElementAndIdAndName> { new ElementAndIdAndName(null, ElementId.InvalidElementId, Ac.Mui.Localization.GetString("cNone")) };
             output.AddRange(preList.Where(filterExpression));
             return output;
         }
